@@ -1,0 +1,135 @@
+#pragma warning disable CS8933
+
+using System;
+
+namespace ECG_Graph;
+
+public partial class Form1
+{
+
+    public Form1() : base()
+    {
+        Load += Form1_Load;
+        InitializeComponent();
+    }
+
+    private byte[] Buf = new byte[4097];
+    private int BufCount;
+    private bool IsConnected;
+
+    private void Form1_Load(object sender, EventArgs e)
+    {
+        string PortName;
+
+        // Load com port list:
+        foreach (string PortName_loopVariable in System.IO.Ports.SerialPort.GetPortNames())
+        {
+            PortName = PortName_loopVariable;
+            // Import the Serial IO.Ports namespace too
+            Ports.Items.Add(PortName);
+        }
+        if (Ports.Items.Count > 0)
+            Ports.SelectedIndex = 0;
+
+        // Set the text for no connection
+        IsConnected = false;
+        Status.Text = "Disconnected";
+        Status.BackColor = System.Drawing.Color.MistyRose;
+        Button1.Enabled = true;
+        Button2.Enabled = false;
+
+        for (int i = 0, loopTo = 1000; i <= loopTo; i++)
+            // Fill the graph with zero data points
+            Chart1.Series["Series1"].Points.Add(new[] { 0.0d });
+    }
+
+    private void Button2_Click(object sender, EventArgs e)
+    {
+        // When disconnect button is clicked
+        if (SerialPort1.IsOpen)
+        {
+            try
+            {
+                SerialPort1.Close();
+            }
+
+            // Something happened and cannot close the port
+            catch (Exception ex)
+            {
+                Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, Microsoft.VisualBasic.MsgBoxStyle.OkOnly);
+            }
+
+            // Set the text for no connection
+            IsConnected = false;
+            Status.Text = "Disconnected";
+            Status.BackColor = System.Drawing.Color.MistyRose;
+            Button1.Enabled = true;
+            Button2.Enabled = false;
+        }
+    }
+
+    private void Button1_Click(object sender, EventArgs e)
+    {
+        // When connect button is clicked
+        try
+        {
+            if (Ports.Items.Count == 0)
+            {
+                Microsoft.VisualBasic.Interaction.MsgBox("No com port to select", Microsoft.VisualBasic.MsgBoxStyle.OkOnly);
+                return;
+            }
+            if (!SerialPort1.IsOpen)
+            {
+                SerialPort1.PortName = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Ports.SelectedItem);
+                SerialPort1.Open();
+                // Set the connect text 
+                IsConnected = true;
+                Status.Text = "Connected";
+                Status.BackColor = System.Drawing.Color.LightGreen;
+                Button1.Enabled = false;
+                Button2.Enabled = true;
+            }
+        }
+
+        // The serial port tried to do something that is unallowed by system or something happened while opening
+        catch (Exception ex)
+        {
+            Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, Microsoft.VisualBasic.MsgBoxStyle.OkOnly);
+        }
+    }
+
+
+    // Display data that has been received by invoking the display procedure
+    [STAThread]
+    private void DisplayData()
+    {
+        BeginInvoke(new EventHandler((s, args) => DoDisplay()));
+    }
+
+    private void DoDisplay()
+    {
+        // Display character received
+        for (int I = 0, loopTo = 2; I <= loopTo; I++)
+        {
+            Chart1.Series["Series1"].Points.Add(new[] { Convert.ToDouble(Buf[I]) });
+            Chart1.Series["Series1"].Points.RemoveAt(0);
+        }
+        Chart1.ResetAutoValues();
+    }
+
+    // This serial port event happens when device sends information through COM port.
+    private void SerialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+    {
+        // This try catch statement catches any errors that happen while receiving data
+        try
+        {
+            // Take data sent from serial device and put in buffer
+            BufCount = SerialPort1.Read(Buf, 0, 4096);
+            DisplayData();
+            TextBox1.Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(BufCount);
+        }
+        catch (Exception ex)
+        {
+        }
+    }
+}
