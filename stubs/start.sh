@@ -4,7 +4,7 @@
 # preload. Where no X display is set, it runs under Xvfb. What it started ends when the window closes.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-[ -n "${DISPLAY:-}" ] || exec xvfb-run -a -s "-screen 0 1600x700x24" bash "$0" "$@"
+[ -n "${DISPLAY:-}" ] || exec xvfb-run -a -s "-screen 0 1600x700x24" bash "$PWD/stubs/start.sh" "$@"
 dotnet build stubs/Launcher -v q -nologo
 dotnet build src -v q -nologo
 . stubs/serial/cable.sh "EXEC:$PWD/stubs/obj/ecg-device"
