@@ -7,5 +7,6 @@ cd "$(dirname "$0")/.."
 [ -n "${DISPLAY:-}" ] || exec xvfb-run -a -s "-screen 0 1600x700x24" bash "$PWD/stubs/start.sh" "$@"
 dotnet build stubs/Launcher -v q -nologo
 dotnet build src -v q -nologo
+mkdir -p stubs/obj && gcc -O2 -o stubs/obj/ecg-device stubs/serial/ecg-device.c -lm
 . stubs/serial/cable.sh "EXEC:$PWD/stubs/obj/ecg-device"
 LD_PRELOAD="$PWD/stubs/obj/modemlines.so" mono stubs/Launcher/bin/Debug/net48/Launcher.exe src/bin/Debug/net48/ECG_Graph.exe "$@"

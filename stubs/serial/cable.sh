@@ -1,11 +1,10 @@
 # Stand-in for the serial cable, sourced by stubs/start.sh and tests/run.sh: builds the modem-line preload
-# (modemlines.so) and the ECG device (ecg-device) into stubs/obj/, then lays a virtual null-modem cable,
+# (modemlines.so) into stubs/obj/, then lays a virtual null-modem cable,
 # a socat pty pair whose program's end is /dev/ttyUSB0 (which Mono lists) and whose other end is the socat
 # address "$1". socat is ended when the sourcing script exits.
 obj="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)/obj"
 mkdir -p "$obj"
 gcc -shared -fPIC -O2 -o "$obj/modemlines.so" "$obj/../serial/modemlines.c" -ldl
-gcc -O2 -o "$obj/ecg-device" "$obj/../serial/ecg-device.c" -lm
 [ ! -L /dev/ttyUSB0 ] || rm -f /dev/ttyUSB0
 socat PTY,link=/dev/ttyUSB0,raw,echo=0 "$1" &
 cable_pid=$!
