@@ -103,15 +103,17 @@ public partial class Form1
     [STAThread]
     private void DisplayData()
     {
-        BeginInvoke(new EventHandler((s, args) => DoDisplay()));
+        byte[] Data = new byte[BufCount];
+        Array.Copy(Buf, Data, BufCount);
+        BeginInvoke(new EventHandler((s, args) => DoDisplay(Data)));
     }
 
-    private void DoDisplay()
+    private void DoDisplay(byte[] Data)
     {
         // Display character received
-        for (int I = 0, loopTo = 2; I <= loopTo; I++)
+        for (int I = 0, loopTo = Data.Length - 1; I <= loopTo; I++)
         {
-            Chart1.Series["Series1"].Points.Add(new[] { Convert.ToDouble(Buf[I]) });
+            Chart1.Series["Series1"].Points.Add(new[] { Convert.ToDouble(Data[I]) });
             Chart1.Series["Series1"].Points.RemoveAt(0);
         }
         Chart1.ResetAutoValues();
@@ -126,7 +128,7 @@ public partial class Form1
             // Take data sent from serial device and put in buffer
             BufCount = SerialPort1.Read(Buf, 0, 4096);
             DisplayData();
-            TextBox1.Text = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(BufCount);
+            BeginInvoke(new Action<string>(Text => TextBox1.Text = Text), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(BufCount));
         }
         catch (Exception ex)
         {

@@ -65,22 +65,44 @@ public class Form1Tests
         Assert.Equal((true, ProgramEnd, "Connected", Color.LightGreen, false, true), seen);
     }
 
-    [Fact]
-    public void A_packet_from_the_device_is_plotted_as_the_last_three_points()
+    [Theory]
+    [InlineData(new byte[] { 17, 250, 3 })]
+    [InlineData(new byte[] { 17, 250, 3, 40, 9 })]
+    public void A_read_from_the_device_is_plotted_as_the_last_points(byte[] read)
     {
         using var app = new OpenForm();
         Connect(app.Form);
         int count = On(app.Form, () => app.Form.Chart1.Series["Series1"].Points.Count);
 
-        using (var device = new FileStream(Environment.GetEnvironmentVariable("ECG_DEVICE_END"), FileMode.Open, FileAccess.Write))
-            device.Write(new byte[] { 17, 250, 3 }, 0, 3);
+        WriteAsDevice(read);
 
         var points = app.Form.Chart1.Series["Series1"].Points;
-        WaitFor(() => On(app.Form, () => points[points.Count - 1].YValues[0] == 3.0));
-        var seen = On(app.Form, () => (points.Count, points.Skip(points.Count - 3).Select(p => p.YValues[0]).ToArray(), app.Form.TextBox1.Text));
+        WaitFor(() => On(app.Form, () => points[points.Count - 1].YValues[0] == read.Last()));
+        var seen = On(app.Form, () => (points.Count, points.Skip(points.Count - read.Length).Select(p => p.YValues[0]).ToArray(), app.Form.TextBox1.Text));
         Assert.Equal(count, seen.Item1);
-        Assert.Equal(new[] { 17.0, 250.0, 3.0 }, seen.Item2);
-        Assert.Equal("3", seen.Item3);
+        Assert.Equal(read.Select(b => (double)b), seen.Item2);
+        Assert.Equal(read.Length.ToString(), seen.Item3);
+    }
+
+    [Fact]
+    public void Two_reads_before_the_display_runs_are_both_plotted_in_order()
+    {
+        using var app = new OpenForm();
+        Connect(app.Form);
+        int reads = 0;
+        app.Form.SerialPort1.DataReceived += (sender, e) => Interlocked.Increment(ref reads); // runs after Form1's Read
+        using var uiBusy = new ManualResetEventSlim();
+        app.Form.BeginInvoke(new Action(uiBusy.Wait));
+
+        WriteAsDevice(17, 250, 3);
+        WaitFor(() => Volatile.Read(ref reads) == 1);
+        WriteAsDevice(40, 9, 120);
+        WaitFor(() => Volatile.Read(ref reads) == 2);
+        uiBusy.Set();
+
+        var points = app.Form.Chart1.Series["Series1"].Points;
+        Assert.Equal(new[] { 17.0, 250.0, 3.0, 40.0, 9.0, 120.0 },
+            On(app.Form, () => points.Skip(points.Count - 6).Select(p => p.YValues[0]).ToArray()));
     }
 
     [Fact]
@@ -122,6 +144,12 @@ public class Form1Tests
     {
         On(form, () => form.Ports.SelectedItem = ProgramEnd);
         On(form, form.Button1.PerformClick);
+    }
+
+    private static void WriteAsDevice(params byte[] bytes)
+    {
+        using var device = new FileStream(Environment.GetEnvironmentVariable("ECG_DEVICE_END"), FileMode.Open, FileAccess.Write);
+        device.Write(bytes, 0, bytes.Length);
     }
 
     // The message box that Form1 shows: its text, and it is closed.
