@@ -19,12 +19,9 @@ public partial class Form1
 
     private void Form1_Load(object sender, EventArgs e)
     {
-        string PortName;
-
         // Load com port list:
-        foreach (string PortName_loopVariable in System.IO.Ports.SerialPort.GetPortNames())
+        foreach (string PortName in System.IO.Ports.SerialPort.GetPortNames())
         {
-            PortName = PortName_loopVariable;
             // Import the Serial IO.Ports namespace too
             Ports.Items.Add(PortName);
         }
@@ -38,7 +35,7 @@ public partial class Form1
         Button1.Enabled = true;
         Button2.Enabled = false;
 
-        for (int i = 0, loopTo = 1000; i <= loopTo; i++)
+        for (int i = 0; i <= 1000; i++)
             // Fill the graph with zero data points
             Chart1.Series["Series1"].Points.Add(new[] { 0.0d });
     }
@@ -111,7 +108,7 @@ public partial class Form1
     private void DoDisplay(byte[] Data)
     {
         // Display character received
-        for (int I = 0, loopTo = Data.Length - 1; I <= loopTo; I++)
+        for (int I = 0; I < Data.Length; I++)
         {
             Chart1.Series["Series1"].Points.Add(new[] { Convert.ToDouble(Data[I]) });
             Chart1.Series["Series1"].Points.RemoveAt(0);
