@@ -77,7 +77,7 @@ public partial class Form1
             }
             if (!SerialPort1.IsOpen)
             {
-                SerialPort1.PortName = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Ports.SelectedItem);
+                SerialPort1.PortName = (string)Ports.SelectedItem;
                 SerialPort1.Open();
                 // Set the connect text 
                 IsConnected = true;
@@ -125,7 +125,7 @@ public partial class Form1
             // Take data sent from serial device and put in buffer
             BufCount = SerialPort1.Read(Buf, 0, 4096);
             DisplayData();
-            BeginInvoke(new Action<string>(Text => TextBox1.Text = Text), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(BufCount));
+            BeginInvoke(new Action<string>(Text => TextBox1.Text = Text), BufCount.ToString());
         }
         catch (Exception ex)
         {
