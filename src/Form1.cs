@@ -102,7 +102,7 @@ public partial class Form1
     {
         byte[] Data = new byte[BufCount];
         Array.Copy(Buf, Data, BufCount);
-        BeginInvoke(new EventHandler((s, args) => DoDisplay(Data)));
+        BeginInvoke(new Action(() => DoDisplay(Data)));
     }
 
     private void DoDisplay(byte[] Data)
@@ -125,7 +125,7 @@ public partial class Form1
             // Take data sent from serial device and put in buffer
             BufCount = SerialPort1.Read(Buf, 0, 4096);
             DisplayData();
-            BeginInvoke(new Action<string>(Text => TextBox1.Text = Text), BufCount.ToString());
+            BeginInvoke(new Action<string>(Count => TextBox1.Text = Count), BufCount.ToString());
         }
         catch (Exception ex)
         {
