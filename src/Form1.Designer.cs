@@ -1,5 +1,3 @@
-#pragma warning disable CS8933
-
 namespace ECG_Graph;
 [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 public partial class Form1 : System.Windows.Forms.Form

@@ -1,5 +1,3 @@
-#pragma warning disable CS8933
-
 using System;
 
 namespace ECG_Graph;
@@ -7,7 +5,7 @@ namespace ECG_Graph;
 public partial class Form1
 {
 
-    public Form1() : base()
+    public Form1()
     {
         Load += Form1_Load;
         InitializeComponent();
@@ -127,7 +125,7 @@ public partial class Form1
             DisplayData();
             BeginInvoke(new Action<string>(Count => TextBox1.Text = Count), BufCount.ToString());
         }
-        catch (Exception ex)
+        catch (Exception)
         {
         }
     }
